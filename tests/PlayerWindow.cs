@@ -32,6 +32,7 @@ namespace MtsPlayer.Tests
                 Application.Run(form);
             });
             m_thread.SetApartmentState(ApartmentState.STA);
+            m_thread.IsBackground = true;
             m_thread.Start();
             Assert.True(shown.Wait(20000), "the window did not open");
             Form = form;
@@ -81,7 +82,8 @@ namespace MtsPlayer.Tests
         public string Answer(string button, string fileName = null)
         {
             Form dialog = null;
-            Until(() => (dialog = On(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible))) != null, "no dialog opened");
+            Until(() => (dialog = On(() => TopDialog())) != null, "no dialog opened");
+            Button press = null;
             string said = On(() =>
             {
                 var controls = All(dialog);
@@ -89,13 +91,19 @@ namespace MtsPlayer.Tests
                 {
                     controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                 }
+                press = controls.OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == button);
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                string message = dialog.Text + ": " + (text == null ? "" : text.GetValue(dialog));
-                controls.OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == button).PerformClick();
-                return message;
+                return dialog.Text + ": " + (text == null ? "" : text.GetValue(dialog));
             });
-            Until(() => !On(() => dialog.Visible), "the dialog stayed open");
+            // Pressed without waiting, since the press may open the next dialog.
+            Form.BeginInvoke((Action)(() => press.PerformClick()));
+            Until(() => On(() => TopDialog()) != dialog, "the dialog stayed open");
             return said;
+        }
+
+        private Form TopDialog()
+        {
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible);
         }
 
         private static Control[] All(Control parent)
@@ -103,12 +111,14 @@ namespace MtsPlayer.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
         }
 
-        /// <summary>Opens the clip through File > Open Video... and waits until it plays.</summary>
+        /// <summary>Opens the clip through File > Open Video... and waits until its picture shows:
+        /// the video area then has the clip's size.</summary>
         public void OpenClip()
         {
             Click("openVideoToolStripMenuItem");
             Answer("Open", Clip);
             Until(() => Player != null && Player.IsPlaying, "the clip did not play");
+            Until(() => On(() => Get<Control>("playPanel").Size) == new System.Drawing.Size(320, 180), "the window was not sized to the video");
         }
 
         public static void Until(Func<bool> condition, string failure, int milliseconds = 15000)

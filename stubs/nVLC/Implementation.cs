@@ -3,6 +3,7 @@
 using System;
 using System.Drawing;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Declarations;
 using Declarations.Events;
 using Declarations.Media;
@@ -38,6 +39,7 @@ namespace Implementation
     {
         private readonly MediaPlayer m_player;
         private IntPtr m_window;
+        private Control m_video;
         private bool m_deinterlace;
 
         public DiskPlayer(MediaPlayer player)
@@ -70,7 +72,17 @@ namespace Implementation
         public void Open(IMediaFromFile media) { m_player.Media = ((MediaFromFile)media).Media; }
         public void Play() { m_player.Play(); }
         public void Pause() { m_player.Pause(); }
-        public void Stop() { m_player.Stop(); }
+
+        public void Stop()
+        {
+            m_player.Stop();
+            if (m_video != null)
+            {
+                m_video.Dispose();
+                m_video = null;
+            }
+        }
+
         public bool IsPlaying { get { return m_player.IsPlaying; } }
         public bool CanPause { get { return m_player.CanPause; } }
         public float Position { get { return m_player.Position; } set { m_player.Position = value; } }
@@ -84,14 +96,22 @@ namespace Implementation
             set
             {
                 m_window = value;
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                {
-                    m_player.XWindow = (uint)value.ToInt64();
-                }
-                else
+                if (Environment.OSVersion.Platform != PlatformID.Unix)
                 {
                     m_player.Hwnd = value;
+                    return;
                 }
+
+                // On Windows libVLC draws in a child window of its own, above the controls inside
+                // the given one; on X11 it draws in the given window itself, under them. A child
+                // control on top, with the right-click menu of the one it covers, does the same here.
+                Control host = Control.FromHandle(value);
+                m_video = new Control { Dock = DockStyle.Fill, BackColor = Color.Black };
+                m_video.ContextMenuStrip = host.Controls.Count > 0 ? host.Controls[0].ContextMenuStrip : host.ContextMenuStrip;
+                host.Controls.Add(m_video);
+                m_video.BringToFront();
+                m_player.EnableMouseInput = false;
+                m_player.XWindow = (uint)m_video.Handle.ToInt64();
             }
         }
 
