@@ -8,7 +8,13 @@ namespace lorlelia
         [STAThread]
         static void Main()
         {
-            Application.Run(new PlayForm());
+            PlayForm form = new PlayForm();
+
+            // PlayForm closes itself after "Failed to init VLC."; then there is nothing to run.
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
         }
     }
 }
