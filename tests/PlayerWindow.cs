@@ -43,8 +43,19 @@ namespace MtsPlayer.Tests
             return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
         }
 
-        public T On<T>(Func<T> read) { return (T)Form.Invoke(read); }
-        public void On(Action act) { Form.Invoke(act); }
+        /// <summary>Runs on the form's thread; fails, instead of hanging, when that thread is stuck.</summary>
+        public T On<T>(Func<T> read)
+        {
+            if (!Form.InvokeRequired)
+            {
+                return read();
+            }
+            IAsyncResult call = Form.BeginInvoke(read);
+            Assert.True(call.AsyncWaitHandle.WaitOne(15000), "the window does not answer");
+            return (T)Form.EndInvoke(call);
+        }
+
+        public void On(Action act) { On(() => { act(); return 0; }); }
 
         /// <summary>A private member of the form, read on its thread.</summary>
         public T Get<T>(string name)
@@ -97,7 +108,9 @@ namespace MtsPlayer.Tests
             });
             // Pressed without waiting, since the press may open the next dialog.
             Form.BeginInvoke((Action)(() => press.PerformClick()));
-            Until(() => On(() => TopDialog()) != dialog, "the dialog stayed open");
+            // Until the next dialog shows or this one's modal loop has ended: Mono's main form,
+            // closed while that loop still ends, leaves its own message loop running.
+            Until(() => On(() => { Form top = TopDialog(); return top != dialog && (top != null || !dialog.Modal); }), "the dialog stayed open");
             return said;
         }
 
