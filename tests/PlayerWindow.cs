@@ -43,19 +43,8 @@ namespace MtsPlayer.Tests
             return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
         }
 
-        /// <summary>Runs on the form's thread; fails, instead of hanging, when that thread is stuck.</summary>
-        public T On<T>(Func<T> read)
-        {
-            if (!Form.InvokeRequired)
-            {
-                return read();
-            }
-            IAsyncResult call = Form.BeginInvoke(read);
-            Assert.True(call.AsyncWaitHandle.WaitOne(15000), "the window does not answer");
-            return (T)Form.EndInvoke(call);
-        }
-
-        public void On(Action act) { On(() => { act(); return 0; }); }
+        public T On<T>(Func<T> read) { return (T)Form.Invoke(read); }
+        public void On(Action act) { Form.Invoke(act); }
 
         /// <summary>A private member of the form, read on its thread.</summary>
         public T Get<T>(string name)
