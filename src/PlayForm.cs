@@ -350,8 +350,8 @@ namespace lorlelia
         #region Functions - Common
 
         /// <summary>
-        /// Stops the player and disposes the media. Exceptions are swallowed so closing never
-        /// fails.
+        /// Stops and disposes the player and disposes the media. Exceptions are swallowed so
+        /// closing never fails.
         /// </summary>
         private void FreePlayer()
         {
@@ -360,6 +360,7 @@ namespace lorlelia
                 try
                 {
                     m_player.Stop();
+                    m_player.Dispose();
                     m_player = null;
                 }
                 catch

@@ -45,9 +45,11 @@ namespace MtsPlayer.Tests
                 PlayerWindow.Until(() => window.Player.IsPlaying, "did not resume");
 
                 PlayerWindow.Until(() => window.Get<IMediaFromFile>("m_media").State == MediaState.Ended, "did not end");
+                MediaPlayer ended = Native(window.Player);
                 window.Key('p');
                 PlayerWindow.Until(() => window.Player.IsPlaying, "did not play again");
                 Assert.InRange(window.Player.Time, 0, 2500);
+                Assert.Equal(IntPtr.Zero, ended.NativeReference); // the ended player was released, not only stopped
             }
         }
 
@@ -96,7 +98,7 @@ namespace MtsPlayer.Tests
                 window.Key('-');
                 PlayerWindow.Until(() => window.Player.Volume == volume + 1, "the volume did not fall");
 
-                var player = (MediaPlayer)window.Player.GetType().GetField("m_player", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window.Player);
+                MediaPlayer player = Native(window.Player);
                 bool muted = player.Mute;
                 window.Key('m');
                 PlayerWindow.Until(() => player.Mute != muted, "mute did not toggle");
@@ -172,6 +174,12 @@ namespace MtsPlayer.Tests
                 PlayerWindow.Until(() => window.On(() => window.Get<Control>("playPanel").Size) == screen.Size, "the video area does not fill the screen");
                 PlayerWindow.Until(() => Blue(Screen(new Rectangle(screen.Width / 2 - 50, screen.Height / 2 - 50, 100, 100))), "the video does not show full screen");
             }
+        }
+
+        /// <summary>libVLC's player behind the stand-in's.</summary>
+        private static MediaPlayer Native(object player)
+        {
+            return (MediaPlayer)player.GetType().GetField("m_player", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player);
         }
 
         private static Bitmap Screen(Rectangle area)

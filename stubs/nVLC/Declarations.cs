@@ -28,7 +28,7 @@ namespace Declarations
 
 namespace Declarations.Players
 {
-    public interface IDiskPlayer
+    public interface IDiskPlayer : IDisposable
     {
         void Open(IMediaFromFile media);
         void Play();

@@ -128,6 +128,12 @@ namespace Implementation
             m_player.TakeSnapshot(stream, path, 0, 0);
         }
 
+        /// <summary>Releases libVLC's player; PlayForm stops it first.</summary>
+        public void Dispose()
+        {
+            m_player.Dispose();
+        }
+
         public void SetSubtitleFile(string path)
         {
             if (path == null)
