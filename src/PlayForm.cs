@@ -276,15 +276,15 @@ namespace lorlelia
                     {
                         // set width
                         newForm.Width = screenWidth;
-                        // Keeps a 16:9 shape. Example: width 1350 gives height (int)(1350 /
-                        // 1.7777) = 759.
-                        newForm.Height = (int)(newForm.Width / 1.7777);
+                        // Keeps the video's shape. Example: 1920x1080 into a width of 1350 gives
+                        // height (int)(1080 * 0.703) = 759.
+                        newForm.Height = (int)(newForm.Height * wScale);
                     }
                     else
                     {
                         // set height
+                        newForm.Width = (int)(newForm.Width * ((float)screenHeight / newForm.Height));
                         newForm.Height = screenHeight;
-                        newForm.Width = (int)(newForm.Height * 1.7777);
                     }
                 }
             }
