@@ -918,16 +918,21 @@ namespace lorlelia
                     return;
                 }
 
+                bool bWritable = false;
                 try
                 {
-                    File.Delete(filePath);
+                    // Only opened: the old file stays until the new JPEG is written over it.
+                    using (File.OpenWrite(filePath))
+                    {
+                        bWritable = true;
+                    }
                 }
                 catch
                 {
                 }
 
-                // Delete errors are swallowed, so existence decides whether the overwrite worked.
-                if (File.Exists(filePath))
+                // Open errors are swallowed, so the flag decides whether the overwrite can work.
+                if (!bWritable)
                 {
                     MessageBox.Show(@"Failed to overwrite.", @"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
