@@ -627,7 +627,11 @@ namespace lorlelia
             if (m_media.State == Declarations.MediaState.Ended)
             {
                 FreePlayer();
-                StartPlayer();
+                if (!StartPlayer())
+                {
+                    CloseVideo();
+                    return;
+                }
                 playPictureBox.Visible = false;
                 pausePictureBox.Visible = true;
                 return;
@@ -1028,7 +1032,10 @@ namespace lorlelia
                 if (ReadyVideo())
                 {
                     FreePlayer();
-                    StartPlayer();
+                    if (!StartPlayer())
+                    {
+                        CloseVideo();
+                    }
                 }
             }
             finally
