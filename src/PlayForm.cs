@@ -57,7 +57,7 @@ namespace lorlelia
             {
                 m_factory = new MediaPlayerFactory(new[]
                                                            {
-                                                               "-I", "dumy", // No interface
+                                                               "-I", "dummy", // No interface
                                                                "--ignore-config", // Don't use VLC's config
                                                                "--no-osd",
                                                                "--no-sub-autodetect-file",
