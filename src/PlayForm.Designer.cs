@@ -216,7 +216,7 @@ namespace lorlelia
             this.takeSnapshotToolStripMenuItem1.ShortcutKeyDisplayString = "T";
             this.takeSnapshotToolStripMenuItem1.Size = new System.Drawing.Size(191, 22);
             this.takeSnapshotToolStripMenuItem1.Text = "Take Snapshot";
-            this.takeSnapshotToolStripMenuItem1.Click += new System.EventHandler(this.takeSnapshotButton_Click);
+            this.takeSnapshotToolStripMenuItem1.Click += new System.EventHandler(this.takeSnapshotToolStripMenuItem_Click);
             // 
             // lineContextToolStripMenuItem4
             // 
@@ -375,7 +375,7 @@ namespace lorlelia
             this.takeSnapshotToolStripMenuItem.ShortcutKeyDisplayString = "T";
             this.takeSnapshotToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
             this.takeSnapshotToolStripMenuItem.Text = "Take Snapshot";
-            this.takeSnapshotToolStripMenuItem.Click += new System.EventHandler(this.takeSnapshotButton_Click);
+            this.takeSnapshotToolStripMenuItem.Click += new System.EventHandler(this.takeSnapshotToolStripMenuItem_Click);
             // 
             // linePlaybackToolStripMenuItem3
             // 

@@ -605,7 +605,7 @@ namespace lorlelia
             
             if (e.KeyChar == 't' || e.KeyChar == 'T')
             {
-                takeSnapshotButton_Click(null, null);
+                takeSnapshotToolStripMenuItem_Click(null, null);
             }
 
             if (e.KeyChar == 'f' || e.KeyChar == 'F')
@@ -883,7 +883,7 @@ namespace lorlelia
             }
         }
 
-        private void takeSnapshotButton_Click(object sender, EventArgs e)
+        private void takeSnapshotToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!ReadyVideo())
             {
