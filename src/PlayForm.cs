@@ -517,7 +517,7 @@ namespace lorlelia
 
             try
             {
-                m_player.Position = (float)(trackBar.Value / 100f);
+                m_player.Position = trackBar.Value / 100f;
             }
             catch
             {
@@ -835,8 +835,8 @@ namespace lorlelia
                 float nPercentW = 0;
                 float nPercentH = 0;
 
-                nPercentW = ((float)newWidth / (float)sourceWidth);
-                nPercentH = ((float)newHeight / (float)sourceHeight);
+                nPercentW = (float)newWidth / sourceWidth;
+                nPercentH = (float)newHeight / sourceHeight;
 
                 if (nPercentH < nPercentW)
                 {
